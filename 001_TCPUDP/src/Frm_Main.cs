@@ -54,7 +54,7 @@ namespace TCPUDP
             try
             {
                 //记录使用次数
-                service.CallWebService(ServiceAddress, "RunInfo", Program.CurrentVersion);
+                service.CallWebService(ServiceAddress, "RunInfo", new object[] { Program.CurrentVersion });
             }
             catch
             {

@@ -68,7 +68,7 @@ namespace SolutionPlatform.Web
             cplist.GenerateExecutable = false;
             cplist.GenerateInMemory = false;
             cplist.ReferencedAssemblies.Add("System.dll");
-            cplist.ReferencedAssemblies.Add("System.XML.dll");
+            cplist.ReferencedAssemblies.Add("System.Xml.dll");
             cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
             cplist.ReferencedAssemblies.Add("System.Data.dll");
             //编译代理类   

@@ -1,0 +1,12 @@
+using WeifenLuo.WinFormsUI.Docking;
+
+namespace TCPUDP
+{
+    public partial class Frm_Welcome : DockContent
+    {
+        public Frm_Welcome()
+        {
+            InitializeComponent();
+        }
+    }
+}
