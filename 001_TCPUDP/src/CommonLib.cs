@@ -13,10 +13,7 @@ namespace TCPUDP
         /// <summary>
         /// 产品网站地址，取自App.config的appSettings项WebAddress
         /// </summary>
-        public static string WebAddress
-        {
-            get { return ConfigurationManager.AppSettings["WebAddress"]; }
-        }
+        public static readonly string WebAddress = ConfigurationManager.AppSettings["WebAddress"];
 
         /// <summary>
         /// 显示错误信息

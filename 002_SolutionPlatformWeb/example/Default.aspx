@@ -11,6 +11,8 @@
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        int n;
+        sp_Page.RecCount = int.TryParse(Request.QueryString["n"], out n) ? n : 95;
         lbl_Cookie.Text = Cookies.GetValue("demo") ?? "(无)";
         JSON json = new JSON();
         string s = json.ToJSONString(new Item { Id = 1, Name = "示例" });
@@ -47,7 +49,7 @@
 <body>
 <form id="form1" runat="server">
     <asp:ScriptManager ID="sm" runat="server" />
-    <p>分页：<sp:SplitPage ID="sp_Page" runat="server" RecCount="95" DefaultPageSize="10" /></p>
+    <p>分页：<sp:SplitPage ID="sp_Page" runat="server" DefaultPageSize="10" /></p>
     <p>默认文本：<sp:TextBoxEx ID="txt_Default" runat="server" EnabledDefaultMsg="true" DefaultMsg="请输入关键字" /></p>
     <p>焦点样式：<sp:TextBoxEx ID="txt_Focus" runat="server" EnabledFocusClass="true" FocusClassName="focus" BlurClassName="blur" /></p>
     <p>
