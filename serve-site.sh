@@ -40,7 +40,7 @@ END
     exit 1
     ;;
 stop)
-    kill $(cat $run/nginx.pid $run/fastcgi.pid) 2>/dev/null
+    kill $(cat $run/nginx.pid $run/fastcgi.pid 2>/dev/null) 2>/dev/null
     rm -rf $run
     ;;
 esac
