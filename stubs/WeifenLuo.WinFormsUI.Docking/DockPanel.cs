@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace WeifenLuo.WinFormsUI.Docking
 {
-    public enum DockState { Unknown, Document }
+    public enum DockState { Document }
 
     public class DockPanel : Panel
     {
