@@ -85,8 +85,9 @@ namespace Tests
         public void TextBoxAndImageButton_AddScriptsByTheirFlags()
         {
             string html = Example("");
-            Assert.Contains("<input dtext=\"请输入关键字\" onfocus=\"if(this.value==this.dtext)", html);
+            Assert.Contains("<input dtext=\"请输入关键字\" onfocus=\"if(this.value==this.getAttribute(&#39;dtext&#39;))", html);
             Assert.Contains("value=\"请输入关键字\" name=\"txt_Default\"", html);
+            Assert.Contains("value=\"abc\" name=\"txt_Default\"", Client().UploadString("http://127.0.0.1:8081/Default.aspx", "__EVENTTARGET=&txt_Default=abc"));
             Assert.Contains("<input onfocus=\"this.className=&#39;focus&#39;;\" onblur=\"this.className=&#39;blur&#39;;\" type=\"text\" name=\"txt_Focus\"", html);
             Assert.Contains("<input onmouseover=\"this.src=&#39;b.png&#39;;\" onmouseout=\"this.src=&#39;a.png&#39;;\" type=\"image\" name=\"ib_Hover\"", html);
             Assert.Contains("<input onclick=\"history.go(-1);return false;\" type=\"image\" name=\"ib_Back\"", html);

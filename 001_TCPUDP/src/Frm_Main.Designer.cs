@@ -276,7 +276,7 @@ namespace TCPUDP
             this.menu_View_Tools.CheckState = System.Windows.Forms.CheckState.Checked;
             this.menu_View_Tools.Name = "menu_View_Tools";
             this.menu_View_Tools.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
-            | System.Windows.Forms.Keys.T)));
+            | System.Windows.Forms.Keys.B)));
             this.menu_View_Tools.Size = new System.Drawing.Size(198, 22);
             this.menu_View_Tools.Text = "工具栏(&T)";
             this.menu_View_Tools.Click += new System.EventHandler(this.menu_View_Tools_Click);

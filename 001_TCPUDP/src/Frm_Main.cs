@@ -45,7 +45,7 @@ namespace TCPUDP
                 //获取外网ip
                 string ipaddress = service.CallWebService(ServiceAddress, "GetInternetIPv4", null).ToString();
                 //显示外网IP
-                tslbl_NetIpv4.Text = "外网IP：" + ipaddress;
+                CommonLib.RunOnUI(this, delegate { tslbl_NetIpv4.Text = "外网IP：" + ipaddress; });
             }
             catch { }
             // The calls are spaced out, so the version prompt appears about five seconds after the
@@ -69,8 +69,11 @@ namespace TCPUDP
                 // counts as a new version, whether it is higher or lower.
                 if (!result.ToString().ToLower().Equals(Program.CurrentVersion.ToLower()))
                 {
-                    if (MessageBox.Show("发现新版本程序，是否立即下载？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                        GotoWebSite();
+                    CommonLib.RunOnUI(this, delegate
+                    {
+                        if (MessageBox.Show(this, "发现新版本程序，是否立即下载？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                            GotoWebSite();
+                    });
                 }
             }
             catch
@@ -130,7 +133,7 @@ namespace TCPUDP
             // The welcome page opens as the first document tab, before any session exists.
             frm.Show(dockPanel_Main, WeifenLuo.WinFormsUI.Docking.DockState.Document);
             IPAddress[] ipAddresses = Dns.GetHostAddresses(Dns.GetHostName());
-            tslbl_LocalIPAddress.Text = Dns.GetHostName();
+            tslbl_LocalIPAddress.Text = "本机IP：" + string.Join<IPAddress>(",", Array.FindAll(ipAddresses, ip => ip.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork));
             CheckUpdate();
         }
 

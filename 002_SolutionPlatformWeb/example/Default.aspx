@@ -53,7 +53,7 @@
     <p>默认文本：<sp:TextBoxEx ID="txt_Default" runat="server" EnabledDefaultMsg="true" DefaultMsg="请输入关键字" /></p>
     <p>焦点样式：<sp:TextBoxEx ID="txt_Focus" runat="server" EnabledFocusClass="true" FocusClassName="focus" BlurClassName="blur" /></p>
     <p>
-        <sp:ImageButtonEx ID="ib_Hover" runat="server" ImageUrl="a.png" HoverImageUrl="b.png" EnabledHoverImage="true" />
+        <sp:ImageButtonEx ID="ib_Hover" runat="server" ImageUrl="~/a.png" HoverImageUrl="~/b.png" EnabledHoverImage="true" />
         <sp:ImageButtonEx ID="ib_Back" runat="server" ImageUrl="back.png" EnabledGoBackScript="true" />
     </p>
     <p>Cookie demo：<asp:Label ID="lbl_Cookie" runat="server" />

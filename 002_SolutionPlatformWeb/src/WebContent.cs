@@ -18,14 +18,14 @@ namespace SolutionPlatform.Web
             try
             {
                 System.Net.WebRequest reqFP = System.Net.WebRequest.Create(strUrl);
-                System.Net.WebResponse rspFP = reqFP.GetResponse();
-                
-                StreamReader srLoader = new StreamReader(rspFP.GetResponseStream(), encoding);
-                strContent = srLoader.ReadToEnd();
-                srLoader.Close();
-                srLoader.Dispose();
-                rspFP.Close();
-               
+                using (System.Net.WebResponse rspFP = reqFP.GetResponse())
+                {
+                    StreamReader srLoader = new StreamReader(rspFP.GetResponseStream(), encoding);
+                    strContent = srLoader.ReadToEnd();
+                    srLoader.Close();
+                    srLoader.Dispose();
+                    rspFP.Close();
+                }
             }
             catch
             {//抓取失败则略过

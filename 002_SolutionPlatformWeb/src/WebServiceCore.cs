@@ -39,7 +39,7 @@ namespace SolutionPlatform.Web
         public object InvokeWebService(string url, string classname, string methodname, object[] args,
             bool isNetworkCredential, string userName, string password, string domain)
         {
-            const String @namespace = "";
+            const String @namespace = "SolutionPlatform.Web.Proxy";
             if (classname == null || classname == "")
             {
 
@@ -54,6 +54,8 @@ namespace SolutionPlatform.Web
             }
             Stream stream = wc.OpenRead(url + "?WSDL");
             ServiceDescription sd = ServiceDescription.Read(stream);
+            stream.Close();
+            wc.Dispose();
             ServiceDescriptionImporter sdi = new ServiceDescriptionImporter();
             sdi.AddServiceDescription(sd, "", "");
             CodeNamespace cns = new CodeNamespace(@namespace);

@@ -44,8 +44,8 @@ namespace SolutionPlatform.Web.UI.Controls
        {
            if (_enabeldHoverImage)
            {
-               writer.AddAttribute("onmouseover", "this.src='" + _hoverImageUrl + "';");
-               writer.AddAttribute("onmouseout", "this.src='" + this.ImageUrl + "';");
+               writer.AddAttribute("onmouseover", "this.src='" + ResolveClientUrl(_hoverImageUrl) + "';");
+               writer.AddAttribute("onmouseout", "this.src='" + ResolveClientUrl(this.ImageUrl) + "';");
            }
            if (_enabeldGoBackScript)
            {

@@ -105,17 +105,24 @@ namespace SolutionPlatform.Web.UI.Controls
 
         protected override void Render(System.Web.UI.HtmlTextWriter writer)
         {
+            string onfocus = "", onblur = "";
             if (_enabledDefaultMsg)
             {
                 writer.AddAttribute("dtext", _defaultMsg);
-                this.Text = _defaultMsg;
-                writer.AddAttribute("onfocus", "if(this.value==this.dtext){this.value='';}");
-                writer.AddAttribute("onblur", "if(this.value==''){this.value=this.dtext;}");
+                if (this.Text == "")
+                    this.Text = _defaultMsg;
+                onfocus = "if(this.value==this.getAttribute('dtext')){this.value='';}";
+                onblur = "if(this.value==''){this.value=this.getAttribute('dtext');}";
             }
             if (_enabledFocusBorder)
             {
-                writer.AddAttribute("onfocus", "this.className='" + _focusClassName + "';");
-                writer.AddAttribute("onblur", "this.className='" + _blurClassName + "';");
+                onfocus += "this.className='" + _focusClassName + "';";
+                onblur += "this.className='" + _blurClassName + "';";
+            }
+            if (onfocus != "")
+            {
+                writer.AddAttribute("onfocus", onfocus);
+                writer.AddAttribute("onblur", onblur);
             }
             base.Render(writer);
            
