@@ -18,36 +18,36 @@ namespace SolutionPlatform.Web.UI.Controls
            get { return _hoverImageUrl; }
            set { _hoverImageUrl = value; }
        }
-       private bool _enabeldHoverImage=false;
+       private bool _enabledHoverImage=false;
        /// <summary>
        /// 获取或设置是否用鼠标悬停图片。
        /// </summary>
        [DefaultValue(false)]
        public bool EnabledHoverImage
        {
-           get { return _enabeldHoverImage; }
-           set { _enabeldHoverImage = value; }
+           get { return _enabledHoverImage; }
+           set { _enabledHoverImage = value; }
        }
-       private bool _enabeldGoBackScript = false;
+       private bool _enabledGoBackScript = false;
        /// <summary>
        /// 获取或设置是否把HistoryGo(-1)脚本加入到按钮上。
        /// </summary>
        [DefaultValue(false)]
        public bool EnabledGoBackScript
        {
-           get { return _enabeldGoBackScript; }
-           set { _enabeldGoBackScript = value; }
+           get { return _enabledGoBackScript; }
+           set { _enabledGoBackScript = value; }
        }
        #endregion
 
        protected override void Render(HtmlTextWriter writer)
        {
-           if (_enabeldHoverImage)
+           if (_enabledHoverImage)
            {
                writer.AddAttribute("onmouseover", "this.src='" + ResolveClientUrl(_hoverImageUrl) + "';");
                writer.AddAttribute("onmouseout", "this.src='" + ResolveClientUrl(this.ImageUrl) + "';");
            }
-           if (_enabeldGoBackScript)
+           if (_enabledGoBackScript)
            {
                writer.AddAttribute("onclick", "history.go(-1);return false;");
            }
