@@ -64,7 +64,7 @@ namespace SolutionPlatform.Web
             ccu.Namespaces.Add(cns);
 
             sdi.Import(cns, ccu);
-            CSharpCodeProvider icc = new CSharpCodeProvider();
+            CSharpCodeProvider provider = new CSharpCodeProvider();
             //设定编译参数   
             CompilerParameters cplist = new CompilerParameters();
             cplist.GenerateExecutable = false;
@@ -74,7 +74,7 @@ namespace SolutionPlatform.Web
             cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
             cplist.ReferencedAssemblies.Add("System.Data.dll");
             //编译代理类   
-            CompilerResults cr = icc.CompileAssemblyFromDom(cplist, ccu);
+            CompilerResults cr = provider.CompileAssemblyFromDom(cplist, ccu);
             if (cr.Errors.HasErrors)
             {
                 StringBuilder sb = new StringBuilder();
@@ -92,14 +92,14 @@ namespace SolutionPlatform.Web
             object obj = Activator.CreateInstance(t);
             System.Reflection.MethodInfo mi = t.GetMethod(methodname);
 
-            SoapHttpClientProtocol testP = ((SoapHttpClientProtocol)obj);
+            SoapHttpClientProtocol proxy = (SoapHttpClientProtocol)obj;
 
             if (isNetworkCredential)
             {
                 NetworkCredential credential = new NetworkCredential(userName, password, domain);
-                testP.Credentials = credential;
+                proxy.Credentials = credential;
             }
-            return mi.Invoke(testP, args);
+            return mi.Invoke(proxy, args);
         }
         /// <summary>
         /// 调用Web服务
