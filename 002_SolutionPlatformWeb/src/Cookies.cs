@@ -67,7 +67,7 @@ namespace SolutionPlatform.Web
                 HttpCookie theCookie = HttpContext.Current.Request.Cookies[name];
                 if (theCookie != null)
                 {
-                    return theCookie.Value.ToString();
+                    return theCookie.Value;
                 }
                 else
                 {
@@ -92,9 +92,9 @@ namespace SolutionPlatform.Web
         {
             try
             {
-                HttpCookie MyCookie = new HttpCookie(name);
-                MyCookie.Expires = DateTime.Now.AddDays(-1);//减一天 
-                HttpContext.Current.Response.Cookies.Add(MyCookie);
+                HttpCookie myCookie = new HttpCookie(name);
+                myCookie.Expires = DateTime.Now.AddDays(-1);//减一天 
+                HttpContext.Current.Response.Cookies.Add(myCookie);
                 return true;
             }
             catch
