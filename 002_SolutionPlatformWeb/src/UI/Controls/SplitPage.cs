@@ -110,7 +110,7 @@ namespace SolutionPlatform.Web.UI.Controls
                 int pageIndex = 1;
                 if (Context != null && Context.Request != null && Context.Request.QueryString[_pageIndexString] != null)
                 {
-                    int.TryParse(Context.Request.QueryString[_pageIndexString].ToString(), out pageIndex);
+                    int.TryParse(Context.Request.QueryString[_pageIndexString], out pageIndex);
                 }
 
                 if (pageIndex <= 0)
@@ -131,7 +131,7 @@ namespace SolutionPlatform.Web.UI.Controls
                 int pageSize = _defaultPageSize;
                 if (Context != null && Context.Request != null && Context.Request.QueryString[_pageSizeString] != null)
                 {
-                    int.TryParse(Context.Request.QueryString[_pageSizeString].ToString(), out pageSize);
+                    int.TryParse(Context.Request.QueryString[_pageSizeString], out pageSize);
                 }
 
                 if (pageSize <= 0)
@@ -146,7 +146,7 @@ namespace SolutionPlatform.Web.UI.Controls
         private string LoadData()
         {
             //计算总页数
-            if ((_recCount) % (PageSize) == 0)
+            if (_recCount % PageSize == 0)
             {
                 _pageCount = _recCount / PageSize;
             }
