@@ -37,13 +37,13 @@ namespace TCPUDP
         private void CheckUpdate_Run()
         {
             WebServiceCore service = new WebServiceCore();
-            string ServiceAddress = CommonLib.WebAddress + @"/TcpUdp/ws.asmx";
+            string serviceAddress = CommonLib.WebAddress + @"/TcpUdp/ws.asmx";
             // Each web call has its own try block, so a failed IP lookup does not stop the usage
             // report or the version check that follow.
             try
             {
                 //获取外网ip
-                string ipaddress = service.CallWebService(ServiceAddress, "GetInternetIPv4", null).ToString();
+                string ipaddress = service.CallWebService(serviceAddress, "GetInternetIPv4", null).ToString();
                 //显示外网IP
                 CommonLib.RunOnUI(this, delegate { tslbl_NetIpv4.Text = "外网IP：" + ipaddress; });
             }
@@ -54,7 +54,7 @@ namespace TCPUDP
             try
             {
                 //记录使用次数
-                service.CallWebService(ServiceAddress, "RunInfo", new object[] { Program.CurrentVersion });
+                service.CallWebService(serviceAddress, "RunInfo", new object[] { Program.CurrentVersion });
             }
             catch
             {
@@ -64,7 +64,7 @@ namespace TCPUDP
             try
             {
                 //检查是否有新版本
-                object result = service.CallWebService(ServiceAddress, "GetMaxVersion", null);
+                object result = service.CallWebService(serviceAddress, "GetMaxVersion", null);
                 // Any answer that differs from the current version, compared case-insensitively,
                 // counts as a new version, whether it is higher or lower.
                 if (!result.ToString().ToLower().Equals(Program.CurrentVersion.ToLower()))
